@@ -407,8 +407,8 @@ public class GooglePlugin : MonoBehaviour
 				
 				Debug.Log ("***** UnitySendMessage ****** onPopulateContentAdLoaded");
 				NativeAds.Instance ().LoadAdContent ();
-				if (onPopulateAppInstallAdLoadedEvent != null) {
-						onPopulateAppInstallAdLoadedEvent ();
+				if (onPopulateContentAdLoadedEvent != null) {
+						onPopulateContentAdLoadedEvent ();
 				}
 		}
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,20 +10,32 @@ using Xunit;
 
 /// <summary>
 /// Plays Unity's part as the start does: adds GooglePlugin to a GameObject, runs the job on it, disables it
-/// (so that no subscription outlives the test) and returns all that was printed meanwhile.
+/// (so that no subscription outlives the test) and returns all that was printed meanwhile. While it runs,
+/// unless listen is false, each static event of GooglePlugin prints "event" and its name when raised.
 /// </summary>
 static class Unity
 {
-	public static string Printed (Action<GooglePlugin> job, string name = "GooglePlugin")
+	public static string Printed (Action<GooglePlugin> job, string name = "GooglePlugin", bool listen = true)
 	{
 		var console = Console.Out;
 		var output = new StringWriter ();
+		var events = listen ? typeof (GooglePlugin).GetEvents () : new EventInfo[0];
+		var handlers = events.Select (e => (Action) (() => Console.WriteLine ("event " + e.Name))).ToArray ();
 		Console.SetOut (output);
+		GooglePlugin plugin = null;
 		try {
-			var plugin = new GameObject (name).AddComponent<GooglePlugin> ();
+			for (int i = 0; i < events.Length; i++) {
+				events[i].AddEventHandler (null, handlers[i]);
+			}
+			plugin = new GameObject (name).AddComponent<GooglePlugin> ();
 			job (plugin);
-			plugin.enabled = false;
 		} finally {
+			for (int i = 0; i < events.Length; i++) {
+				events[i].RemoveEventHandler (null, handlers[i]);
+			}
+			if (plugin != null) {
+				plugin.enabled = false;
+			}
 			Console.SetOut (console);
 		}
 		return output.ToString ();
